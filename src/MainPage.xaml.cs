@@ -28,7 +28,7 @@ namespace RadBusyIndicator
                 RadBusyIndicator.IsBusy = true;
                 // Captured before the work starts, so the element to refocus is the one holding
                 // focus when the overlay appears.
-                fe = FocusManager.GetFocusedElement();
+                fe = Keyboard.FocusedElement;
                 worker.RunWorkerAsync();
             }
         }
