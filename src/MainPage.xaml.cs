@@ -45,8 +45,11 @@ namespace RadBusyIndicator
             // 5000000 ticks of 100 ns each is half a second, so focus returns shortly after the
             // overlay hides.
             timer.Interval = new System.TimeSpan(5000000);
-            timer.Tick += (s, args) => { 
+            // The handler removes itself, so handlers don't pile up over repeated completions.
+            System.EventHandler tick = null;
+            tick = (s, args) => { 
                 timer.Stop();
+                timer.Tick -= tick;
                 // Only Control exposes Focus, so other elements are not refocused.
                 Control f = fe as Control;
                 if (f != null)
@@ -54,6 +57,7 @@ namespace RadBusyIndicator
                     f.Focus();
                 }
             };
+            timer.Tick += tick;
             timer.Start();
         }
     }
