@@ -8,7 +8,7 @@ namespace RadBusyIndicator
 {
     public partial class MainPage : UserControl
     {
-        private object fe;
+        private object focusedElement;
         private BackgroundWorker worker = new BackgroundWorker();
         private System.Windows.Threading.DispatcherTimer timer = new System.Windows.Threading.DispatcherTimer();
 
@@ -28,7 +28,7 @@ namespace RadBusyIndicator
                 RadBusyIndicator.IsBusy = true;
                 // Captured before the work starts, so the element to refocus is the one holding
                 // focus when the overlay appears.
-                fe = Keyboard.FocusedElement;
+                focusedElement = Keyboard.FocusedElement;
                 worker.RunWorkerAsync();
             }
         }
@@ -51,10 +51,10 @@ namespace RadBusyIndicator
                 timer.Stop();
                 timer.Tick -= tick;
                 // Only Control exposes Focus, so other elements are not refocused.
-                Control f = fe as Control;
-                if (f != null)
+                Control control = focusedElement as Control;
+                if (control != null)
                 {
-                    f.Focus();
+                    control.Focus();
                 }
             };
             timer.Tick += tick;
